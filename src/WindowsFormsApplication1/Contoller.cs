@@ -1,0 +1,13 @@
+namespace WindowsFormsApplication1
+{
+    class Contoller
+    {
+        #region Constructor
+
+        public Contoller()
+        {
+
+        }
+        #endregion
+    }
+}
