@@ -29,7 +29,7 @@ namespace ElmeTor
         {
             string installationFolder = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.AuthenticatedUserSid, null);
-            FileSystemAccessRule rule = new FileSystemAccessRule(everyone, FileSystemRights.Modify,
+            FileSystemAccessRule rule = new FileSystemAccessRule(everyone, FileSystemRights.ReadAndExecute,
             InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.None,
             AccessControlType.Allow);
             if (!string.IsNullOrEmpty(installationFolder) && System.IO.Directory.Exists(installationFolder))
@@ -46,7 +46,7 @@ namespace ElmeTor
         {
             string installationFolder = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.AuthenticatedUserSid, null);
-            FileSystemAccessRule rule = new FileSystemAccessRule(everyone, FileSystemRights.Modify,
+            FileSystemAccessRule rule = new FileSystemAccessRule(everyone, FileSystemRights.ReadAndExecute,
             InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.None,
             AccessControlType.Allow);
             if (!string.IsNullOrEmpty(installationFolder) && System.IO.Directory.Exists(installationFolder))
