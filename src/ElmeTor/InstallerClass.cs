@@ -28,8 +28,8 @@ namespace ElmeTor
         public override void Install(IDictionary savedState)
         {
             string installationFolder = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-            SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.AuthenticatedUserSid, null);
-            FileSystemAccessRule rule = new FileSystemAccessRule(everyone, FileSystemRights.ReadAndExecute,
+            SecurityIdentifier authenticatedUsers = new SecurityIdentifier(WellKnownSidType.AuthenticatedUserSid, null);
+            FileSystemAccessRule rule = new FileSystemAccessRule(authenticatedUsers, FileSystemRights.ReadAndExecute,
             InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.None,
             AccessControlType.Allow);
             if (!string.IsNullOrEmpty(installationFolder) && System.IO.Directory.Exists(installationFolder))
@@ -45,8 +45,8 @@ namespace ElmeTor
         public override void Commit(IDictionary savedState)
         {
             string installationFolder = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-            SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.AuthenticatedUserSid, null);
-            FileSystemAccessRule rule = new FileSystemAccessRule(everyone, FileSystemRights.ReadAndExecute,
+            SecurityIdentifier authenticatedUsers = new SecurityIdentifier(WellKnownSidType.AuthenticatedUserSid, null);
+            FileSystemAccessRule rule = new FileSystemAccessRule(authenticatedUsers, FileSystemRights.ReadAndExecute,
             InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.None,
             AccessControlType.Allow);
             if (!string.IsNullOrEmpty(installationFolder) && System.IO.Directory.Exists(installationFolder))
